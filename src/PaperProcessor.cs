@@ -6,8 +6,6 @@ using CymeVia.BizDomain.Models;
 using CymeVia.BizDomain.Paper;
 using CymeVia.Framework.Core;
 using CymeVia.Framework.Core.Constants;
-using CymeVia.Framework.Core.Exceptions;
-using CymeVia.Framework.Core.Helpers;
 
 namespace ImageProcessWrapper
 {
