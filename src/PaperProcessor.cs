@@ -14,7 +14,7 @@ namespace ImageProcessWrapper
         public static string CaptureDic;
         public static string ErrorCaptureRootDirectory;
 
-        int gm_QuestionSpaceCount = 22;
+        int m_QuestionSpaceCount = 22;
 
         Examination m_Examination;
         List<QuestionGroup> m_QuestionGroups;
