@@ -101,7 +101,7 @@ namespace ImageProcessWrapper
         public void Dispose()
         {
             Dispose(true);
-            //释放对象后便不再执行freeze对象的Finalize方法
+            //释放对象后便不再执行本对象的Finalize方法
             GC.SuppressFinalize(this);
         }
     }
